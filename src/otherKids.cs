@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class otherKids : MonoBehaviour
+{
+    public Animator anim;
+}
