@@ -271,8 +271,9 @@ public class JobTests : SceneTest
         Assert.False(GM.Character[0].activeSelf);
         Assert.True(bike.transform.GetChild(0).GetChild(0).gameObject.activeSelf);
         GM.levels[4].transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
-        Run("enter CheckPoint");
+        Run("enter CheckPoint", "key Escape", "click resumeGame");
         Assert.True(Marker());
+        Assert.False(GM.JoyStick.activeSelf);
         Run("enter BikeOff", "wait 1.1");
         Assert.Equal(5, bike.GetComponent<Rigidbody>().drag);
         Assert.False(GM.BikeControls[0].activeSelf);
@@ -382,6 +383,8 @@ public class JobTests : SceneTest
         Run("key P");
         Assert.Equal(1, data.GetAlphamaps(0, 0, 4, 4)[2, 3, 3]);
         Assert.Equal(0, data.GetAlphamaps(0, 0, 4, 4)[2, 3, 0]);
+        Run("key O", "key Space");
+        Assert.Equal(1, data.GetAlphamaps(0, 0, 4, 4)[0, 2, 3]);
         Run("key C");
         Assert.Equal(1, data.GetAlphamaps(0, 0, 4, 4)[1, 1, 0]);
     }

@@ -43,12 +43,12 @@ public class VehicleCamera : MonoBehaviour
 /// <summary>The bike's camera; the angle is shared by every BikeCamera.</summary>
 public class BikeCamera : MonoBehaviour
 {
+    const int Angles = 3;
     public static int angle;
-    public static int angles = 3;
 
     public void ChangeAngle()
     {
-        angle = (angle + 1) % angles;
+        angle = (angle + 1) % Angles;
     }
 }
 
