@@ -48,6 +48,7 @@ namespace UnityEngine
             foreach (Object obj in doomed.ToArray())
                 Remove(obj);
             doomed.Clear();
+            StopInactiveCoroutines();
             heldBefore.Clear();
             heldBefore.UnionWith(held);
         }
@@ -107,7 +108,6 @@ namespace UnityEngine
             }
             else if (obj is Component c && c.gameObject != null)
                 c.gameObject.components.Remove(c);
-            StopInactiveCoroutines();
         }
     }
 }
