@@ -44,6 +44,11 @@ public class Host
             case "exit":
                 GameObject trigger = Find(word[1]);
                 GameObject by = word.Length > 2 ? Find(word[2]) : Player();
+                if (!Touches(trigger) || !trigger.activeInHierarchy || !Touches(by))
+                {
+                    Debug.Log("no contact: " + trigger.name + " or " + by.name + " is destroyed, inactive or has no enabled collider");
+                    break;
+                }
                 string message = word[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit";
                 by.SendMessage(message, trigger.GetComponent<Collider>());
                 trigger.SendMessage(message, by.GetComponent<Collider>());
@@ -85,6 +90,9 @@ public class Host
             return trigger;
         return Scene.objects[name];
     }
+
+    /// <summary>Unity's physics sends no contact for a destroyed object or a collider that is off.</summary>
+    static bool Touches(GameObject go) => go != null && go.GetComponent<Collider>()?.enabled == true;
 
     void Step()
     {

@@ -184,6 +184,17 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
+    public void EnemyHitsOnce()
+    {
+        Play(7);
+        Run("enter Enemy");
+        Vector3 moved = new Vector3(1, 0, 1);
+        Character.position = moved;
+        Run("enter Enemy");
+        Assert.Equal(moved, Character.position);
+    }
+
+    [Fact]
     public void SitStandByLevel()
     {
         Play(2);
