@@ -222,7 +222,7 @@ public class GameManager : MonoBehaviour {
 
 
 		parked = false;
-		Score.text = TotalScore + " Score" + this.ToString();
+		Score.text = TotalScore + " Score";
 
 		timer = 3.0f;
 		levelUp = false; 
@@ -482,7 +482,7 @@ public class GameManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		if(Input.GetKey(KeyCode.Escape)){
+		if(Input.GetKeyDown(KeyCode.Escape)){
 
 			if (Application.platform == RuntimePlatform.Android && !Application.isEditor) {	
 				if (Heyzap.HZInterstitialAd.IsAvailable ()) {
@@ -553,6 +553,7 @@ public class GameManager : MonoBehaviour {
 				
 				MainCamera.GetComponent<SuccessCamera> ().enabled = true;
 				StartCoroutine (damageWait ());
+				damage = false;
 			}
 		}
 
@@ -587,8 +588,8 @@ public class GameManager : MonoBehaviour {
 			levelUp = true;
 		}
 		
-		// The countdown stops at zero or once stopTime is set on a win. It uses scaled time, so it
-		// also stops while timeScale is 0.
+		// The countdown stops at zero or once stopTime is set on a win or at time-up. It uses
+		// scaled time, so it also stops while timeScale is 0.
 		if (timer > 0 && stopTime == false) {
 			timer -= Time.deltaTime;
 		}
@@ -598,13 +599,14 @@ public class GameManager : MonoBehaviour {
 		float seconds = timer % 60;
 		
 		
-		timeLeft.text = "0"+minutes + ":" + Mathf.RoundToInt (seconds).ToString ("D2");
+		timeLeft.text = "0"+minutes + ":" + Mathf.FloorToInt (seconds).ToString ("D2");
 		
 		if (!win) {
-			// Time-up fires at 0.5 s left rather than 0. Setting the timer back to 1 keeps the
-			// check from matching again on the next frame.
+			// Time-up fires at 0.5 s left rather than 0. Setting the timer back to 1 and stopping
+			// the countdown keeps the check from matching again.
 			if (timer <= 0.5f) {
 				timer = 1;
+				stopTime = true;
 				print (Level + "is not win");
 				MainCamera.GetComponent<VehicleCamera>().enabled = false;
 				MainCamera.GetComponent<SuccessCamera>().enabled = true;
@@ -974,8 +976,8 @@ public class GameManager : MonoBehaviour {
 			failCounter ++;
 		}
 		
-		// Clearing damage stops Update from taking the damage branch again. The game is then
-		// frozen until a panel button reloads or resumes it.
+		// Update already cleared damage when it started this coroutine, so its damage branch runs
+		// once. The game is then frozen until a panel button reloads or resumes it.
 		damage = false;
 		Time.timeScale = 0;
 

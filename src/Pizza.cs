@@ -53,7 +53,7 @@ public class Pizza : MonoBehaviour
         print("Off q nai ho rai");
         GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",false);
         GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("idle",true);
-        if(GM.Level != 6 || GM.Level != 7)
+        if(GM.Level != 6 && GM.Level != 7)
             GM.levels[GM.Level-1].transform.GetChild(0).transform.GetChild(1).gameObject.SetActive(true);
         Destroy(this.gameObject);
         yield return null;

@@ -70,7 +70,7 @@ public class JobTests : SceneTest
     {
         Play(9);
         Run("wait 3");
-        Assert.Equal("00:45", GM.timeLeft.text);
+        Assert.Equal("00:44", GM.timeLeft.text);
         Run("wait 44.5");
         Assert.True(GM.timeUpImage.activeSelf);
         Assert.False(GM.timesupBackground.activeSelf);
@@ -220,6 +220,11 @@ public class JobTests : SceneTest
         Run("click BurgerOk", "enter Burger", "wait 0.1");
         Assert.Equal(0.5f, Time.timeScale);
         Assert.True(GM.MainCamera.GetComponent<SuccessCamera>().enabled);
+        Play(6);
+        Run("enter Plate", "wait 1.1");
+        GM.levels[5].transform.GetChild(0).GetChild(1).gameObject.SetActive(false);
+        Run("enter DropPlate", "enter Pizza");
+        Assert.False(Marker());
     }
 
     [Fact]
@@ -233,6 +238,8 @@ public class JobTests : SceneTest
         Run("wait 3");
         Assert.True(GM.carDamageBackground.activeSelf);
         Assert.Equal(0, Time.timeScale);
+        Run("key Escape", "click resumeGame", "wait 0.1");
+        Assert.False(GM.skipLevel2.activeSelf);
     }
 
     [Fact]
