@@ -19,8 +19,7 @@ public class Bottle : MonoBehaviour
     }
     void OnTriggerEnter(Collider other)
     {
-        // Joystick is blocked while the pick animation plays; Hello completes the pickup a second
-        // later.
+        // Joystick is blocked while the pick animation plays; Pickup completes it a second later.
         if(other.gameObject.CompareTag("Player"))
         {   
             temp = gameObject;
@@ -29,10 +28,10 @@ public class Bottle : MonoBehaviour
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("run",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",true);
             
-            StartCoroutine(Hello());
+            StartCoroutine(Pickup());
         }
     }
-    IEnumerator Hello()
+    IEnumerator Pickup()
     {
         yield return new WaitForSeconds(1f);
         GM.JoyStick.SetActive(true);

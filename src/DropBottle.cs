@@ -26,10 +26,10 @@ public class DropBottle : MonoBehaviour
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("run",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",true);
             // Joystick stays off for one second while the pick animation runs.
-            StartCoroutine(Hello());
+            StartCoroutine(Drop());
         }
     }
-    IEnumerator Hello()
+    IEnumerator Drop()
     {
         yield return new WaitForSeconds(1f);
         // The bottle reappears 0.8 up and 1 back along world z from the character.

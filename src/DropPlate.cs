@@ -27,20 +27,20 @@ public class DropPlate : MonoBehaviour
             GM.Character[gameplay.count].transform.position = transform.position;
             GM.Character[gameplay.count].transform.rotation = transform.rotation;
             }
-            // Held plates vanish on entry; Hello has no wait before placing the scene plate, so it
+            // Held plates vanish on entry; Drop has no wait before placing the scene plate, so it
             // reappears in the same frame.
             GM.Character[gameplay.count].GetComponent<Person>().ChildPlate.SetActive(false);
             GM.Character[gameplay.count].GetComponent<Person>().childPlate2.SetActive(false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("walk",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("run",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",true);
-            StartCoroutine(Hello());
+            StartCoroutine(Drop());
         }
     }
     /// <summary>
     /// Everything here runs immediately on StartCoroutine, since the only yield is at the end.
     /// </summary>
-    IEnumerator Hello()
+    IEnumerator Drop()
     {
         print("1");
         print("2");

@@ -29,7 +29,7 @@ public class Pizza : MonoBehaviour
             print("Eneted in Pizza");
             GM.JoyStick.SetActive(false);
             // Held plates are hidden at once; the scene plate appears in the same frame because
-            // Hello does not wait.
+            // Drop does not wait.
             GM.Character[gameplay.count].GetComponent<Person>().ChildPlate.SetActive(false);
             GM.Character[gameplay.count].GetComponent<Person>().childPlate2.SetActive(false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("walk",false);
@@ -37,12 +37,12 @@ public class Pizza : MonoBehaviour
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",true);
             // The ring is removed so it no longer shows this pickup.
             Destroy(ring);
-            // Child 2 is lit here; child 1 follows in Hello.
+            // Child 2 is lit here; child 1 follows in Drop.
             GM.levels[GM.Level-1].transform.GetChild(0).transform.GetChild(2).gameObject.SetActive(true);
-            StartCoroutine(Hello());
+            StartCoroutine(Drop());
         }
     }
-    IEnumerator Hello()
+    IEnumerator Drop()
     {
         print("1");
         print("2");

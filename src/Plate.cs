@@ -28,10 +28,10 @@ public class Plate : MonoBehaviour
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("walk",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("run",false);
             GM.Character[gameplay.count].GetComponent<Person>().anim.SetBool("pick",true);
-            StartCoroutine(Hello());
+            StartCoroutine(Pickup());
         }
     }
-    IEnumerator Hello()
+    IEnumerator Pickup()
     {
         yield return new WaitForSeconds(1f);
         // Scene plate hidden as the held ChildPlate is shown, so only one copy is visible.
