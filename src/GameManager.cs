@@ -1036,7 +1036,7 @@ public class GameManager : MonoBehaviour {
 
 	public void ShowScore()
 	{		
-		ScoreText.text = "" + TotalScore.ToString();
+		ScoreText.text = TotalScore.ToString();
 	}
 	
 	/// <summary>
@@ -1047,7 +1047,7 @@ public class GameManager : MonoBehaviour {
 	{
 		TotalScore+=scr;
 		ScorePoints = TotalScore;
-		ScoreText.text = "" + TotalScore.ToString();
+		ScoreText.text = TotalScore.ToString();
 	}
 
 	public void NoSkip(){
@@ -1575,8 +1575,7 @@ public class GameManager : MonoBehaviour {
 
 	public void CameraChange()
 	{
-		BikeCamera BikCam = new BikeCamera ();
-		BikCam.ChangeAngle ();
+		new BikeCamera ().ChangeAngle ();
 	}
 
 	/// <summary>

@@ -5,7 +5,6 @@ using UnityEngine;
 public class Plate2 : MonoBehaviour
 {
     public GameManager GM;
-    GameObject temp;
     // Start is called before the first frame update
     void Start()
     {
@@ -21,7 +20,6 @@ public class Plate2 : MonoBehaviour
     {
         if(other.gameObject.CompareTag("Player"))
         {
-            temp = gameObject;
             // Set on touch, before the one-second pickup completes; Burger checks this value for
             // the win.
             GameManager.dishCount = 2;
@@ -44,6 +42,6 @@ public class Plate2 : MonoBehaviour
         GM.Character[gameplay.count].GetComponent<Person>().childPlate2.SetActive(true);
         GM.levels[GM.Level-1].transform.GetChild(0).transform.GetChild(1).gameObject.SetActive(true);
         GM.JoyStick.SetActive(true);
-        Destroy(temp);
+        Destroy(gameObject);
     }
 }

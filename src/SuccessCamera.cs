@@ -9,7 +9,7 @@ public class SuccessCamera : MonoBehaviour
     {
         // Takes the character chosen by gameplay.count at start; a later change of selection is
         // not followed.
-        GetComponent<SuccessCamera>().Player=GM.Character[gameplay.count].transform;
+        Player=GM.Character[gameplay.count].transform;
         
     }
 
