@@ -934,7 +934,7 @@ public class GameManager : MonoBehaviour {
 		win = false;
 		yield return new WaitForSeconds (2f);
 
-		UpdateScore(500);
+		UpdateScore(SuccessScore);
 		PlayerPrefs.SetInt ("TotalScore", ScorePoints);
 		winGameImage.gameObject.SetActive (true);
 		yield return new WaitForSeconds (1f);
