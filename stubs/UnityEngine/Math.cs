@@ -112,6 +112,5 @@ namespace UnityEngine
         public static float Floor(float f) => (float)Math.Floor(f);
         public static int FloorToInt(float f) => (int)Math.Floor(f);
         public static float Max(float a, float b) => a > b ? a : b;
-        public static int RoundToInt(float f) => (int)Math.Round(f);
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
         /// <summary>The frame's step times timeScale.</summary>
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
-        public static float time => (float)now;
     }
 
     public enum KeyCode { B, C, J, N, O, P, Space, Escape }
